@@ -75,4 +75,16 @@ public class AdsManagerTests
         manager.ShowMinXSeconds();
         Assert.Equal(before + 1, Started);
     }
+
+    [Fact]
+    public void ShowToggleShowsOnEveryOtherCall()
+    {
+        AdsManager manager = Fresh(Past);
+        int before = Started;
+        manager.ShowToggle();
+        manager.ShowToggle();
+        Assert.Equal(before + 1, Started);
+        manager.ShowToggle();
+        Assert.Equal(before + 2, Started);
+    }
 }

@@ -107,7 +107,12 @@ namespace Solvirel.AM
         bool ToggleFlag = true;
         public void ShowToggle()
         {
-            
+            if (ToggleFlag)
+            {
+                Show();
+            }
+
+            ToggleFlag = !ToggleFlag;
         }
         public void ShowMinTime(double seconds)
         {
