@@ -9,8 +9,8 @@ namespace Solvirel.AM
         {
             get
             {
-                // A tick is 100 ns, so dividing by 10000 gives milliseconds of local time.
-                return System.DateTime.Now.Ticks / 10000;
+                // Milliseconds of local time.
+                return System.DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond;
             }
         }
     }
