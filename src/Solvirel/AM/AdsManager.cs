@@ -96,9 +96,8 @@ namespace Solvirel.AM
 
         public void ShowDelay(double seconds)
         {
-            System.TimeSpan timeSpan = System.TimeSpan.FromSeconds(seconds);
             // EnableAds is checked when the timer fires, not when this is called.
-            UniRx.Observable.Timer(timeSpan).Subscribe(time =>
+            UniRx.Observable.Timer(System.TimeSpan.FromSeconds(seconds)).Subscribe(time =>
             {
                 Show();
             });
